@@ -115,7 +115,7 @@ public class CarSelection : MonoBehaviour
 		PriceText = GameObject.Find("txtPrice");
 
 		TotalStars = PlayerPrefs.GetInt ("TotalStars");
-		RemainingStars = PlayerPrefs.GetInt ("RemainingStars");
+		RemainingStars = TotalStars - PlayerPrefs.GetInt ("UsedStars");
 		UsedStars = PlayerPrefs.GetInt ("UsedStars");
 
 
@@ -184,9 +184,9 @@ public class CarSelection : MonoBehaviour
 
 	public void UnlockCar ()
 	{
-		// The player needs strictly more stars than the price, so a balance of 10 cannot buy a
-		// 10-star car.
-		if (RemainingStars > PriceStar) {
+		// The player needs at least as many stars as the price, so a balance of 10 buys a 10-star
+		// car.
+		if (RemainingStars >= PriceStar) {
 			UsedStars = UsedStars + PriceStar;
 			PlayerPrefs.SetInt ("UsedStars", UsedStars);
 			// The remaining stars are worked out again from the totals, not by subtracting the
