@@ -1527,8 +1527,8 @@ public class Functions : MonoBehaviour
 	public void btnSound ()
 	{
 		
-		// A volume of exactly 0 is treated as muted. Unmuting restores "AudioVolume" from
-		// PlayerPrefs. If that key was never saved, GetFloat returns 0, so the sound stays off.
+		// A volume of exactly 0 is treated as muted. Muting saves the volume under "AudioVolume",
+		// and unmuting restores it from PlayerPrefs.
 		if (AudioListener.volume == 0) {
 			
 			AudioListener.volume = PlayerPrefs.GetFloat ("AudioVolume");
@@ -1538,6 +1538,7 @@ public class Functions : MonoBehaviour
 			GameObject.Find ("btnSound").GetComponent<Button> ().image.color = Color.white;
 		} else {
 			
+			PlayerPrefs.SetFloat ("AudioVolume", AudioListener.volume);
 			AudioListener.volume = 0;
 
 			GameObject.Find ("btnSound").GetComponent<Button> ().image.color = Color.gray;
