@@ -73,6 +73,7 @@ namespace Host
 			Button ("btnLeft", menu.btnLeft);
 			Button ("btnRight", menu.btnRight);
 			loadScreen.SetActive (false);
+			Named ("Level1Lock").SetActive (false);
 			Wire (menu);
 			Wire (status);
 		}
@@ -109,6 +110,9 @@ namespace Host
 			hold.press = functions.btnPress;
 			hold.release = functions.btnNotPress;
 			loadScreen.SetActive (false);
+			foreach (string name in new[] { "StarL1", "StarL2", "StarL3" }) {
+				Named (name).SetActive (false);
+			}
 			Wire (functions);
 			Wire (drift);
 			functions.Cars = car;

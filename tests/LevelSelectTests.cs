@@ -41,6 +41,7 @@ public class LevelSelectTests
 	{
 		game.Run ("pref LevelNumber1 Completed", "pref LevelStars1 2", "pref LevelStars2 3", "load LevelSelect", "frames 1");
 
+		Assert.False (game.On ("Level1Lock"));
 		Assert.False (game.On ("Level2Lock"));
 		Assert.True (game.On ("Level2Btn"));
 		Assert.True (game.On ("Level3Lock"));

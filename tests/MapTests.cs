@@ -155,6 +155,8 @@ public class MapTests
 		Assert.False (game.On ("LevelCompletePanel"));
 		game.Run ("frames 1");
 		Assert.True (game.On ("LevelCompletePanel"));
+		Assert.True (game.On ("StarL2"));
+		Assert.False (game.On ("StarL3"));
 
 		game.Run ("click btnRestart", "frames 1", "trigger Finish1", "frames 1");
 		Assert.Equal (2, PlayerPrefs.GetInt ("LevelStars1"));
