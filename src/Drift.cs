@@ -95,8 +95,8 @@ public class Drift : MonoBehaviour
 
 			float angle = Vector3.Angle (Side, Side2);
 			// Points are only given when the flat heading and the flat velocity differ by more
-			// than 15 degrees.
-			if (angle > 15) {
+			// than 15 degrees and less than 165, so driving straight backwards is no drift.
+			if (angle > 15 && angle < 165) {
 
 				if (Score >= 0) {
 					Score = Score + 50;

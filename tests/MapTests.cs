@@ -63,6 +63,8 @@ public class MapTests
 		Assert.Equal ("", game.Text ("ScoreText"));
 		game.Run ("press btnDrift", "slide 10", "frames 5");
 		Assert.Equal ("", game.Text ("ScoreText"));
+		game.Run ("slide 180", "frames 5");
+		Assert.Equal ("", game.Text ("ScoreText"));
 	}
 
 	[Fact]
