@@ -88,15 +88,16 @@ public class CarSelection : MonoBehaviour
 
 	public void Next ()
 	{
-		// This stops at car 9, because the slide that then starts is what moves carno to 10.
-		if (carno >= 1 && carno <10) {
+		// This stops at car 9, because the slide that then starts is what moves carno to 10. A
+		// slide back has to end first, as both slides share i and j.
+		if (carno >= 1 && carno <10 && pre == false) {
 			next = true;
 		}
 	}
 	
 	public void Previous ()
 	{
-		if (carno>1) {
+		if (carno>1 && next == false) {
 			pre = true;
 		}
 	}

@@ -35,6 +35,14 @@ public class GarageTests
 		game.Run ("click btnPrevious", "frames 46");
 		Assert.Equal ("Unlock for 0 Stars", game.Text ("txtPrice"));
 		Assert.Equal (0f, Scenes.Named ("Car").transform.position.z, 3);
+
+		// A press the other way while the row slides is not taken.
+		game.Run ("click btnNext", "frames 46", "click btnNext", "frames 20", "click btnPrevious", "frames 26");
+		Assert.Equal ("Unlock for 15 Stars", game.Text ("txtPrice"));
+		Assert.Equal (21.62f, Scenes.Named ("Car").transform.position.z, 3);
+		game.Run ("click btnPrevious", "frames 20", "click btnNext", "frames 26");
+		Assert.Equal ("Unlock for 10 Stars", game.Text ("txtPrice"));
+		Assert.Equal (10.81f, Scenes.Named ("Car").transform.position.z, 3);
 	}
 
 	[Fact]
