@@ -181,13 +181,9 @@ public class LevelStatus : MonoBehaviour {
 		// WITH NO SAVED KEY COUNTS AS 0. FOR EXAMPLE, 3 STARS ON LEVEL 1, 2 ON LEVEL 2 AND NONE
 		// ELSEWHERE GIVES 5.
 		for (int i = 1; i < 21; i++) {
-			int a = i;
-			string b = "LevelNumber" + a;
-			string c = "LevelStars" + a;
-
 			// TotalStars STARTS AT 0 EACH TIME THIS SCENE LOADS, SO THE SUM IS WORKED OUT AGAIN
 			// FROM THE SAVED PER-LEVEL VALUES AND NEVER ADDS ON TOP OF AN OLDER TOTAL.
-			TotalStars = TotalStars + PlayerPrefs.GetInt (c);
+			TotalStars = TotalStars + PlayerPrefs.GetInt ("LevelStars" + i);
 
 			// THIS RUNS ON EVERY PASS, BUT EACH WRITE REPLACES THE LAST ONE, SO AFTER THE LOOP THE
 			// SAVED TotalStars HOLDS THE FULL SUM FOR ALL 20 LEVELS.
