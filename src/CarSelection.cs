@@ -20,10 +20,10 @@ public class CarSelection : MonoBehaviour
 	bool next;
 	bool pre;
 	/// <summary>
-	/// While sliding, i is the z step for the current frame and j counts the frames.
+	/// While sliding, step is the z distance moved this frame and frames counts the frames.
 	/// </summary>
-	float i;
-	float j;
+	float step;
+	float frames;
 	int TotalStars;
 	int RemainingStars;
 	int PriceStar;
@@ -47,29 +47,29 @@ public class CarSelection : MonoBehaviour
 		// The step grows by 0.01 each frame, so over 46 frames the row moves 0.01 × (1 + 2 + … +
 		// 46) = 10.81 units. This distance has to match the spacing between cars.
 		if (next == true) {
-			j++;
-			i = i + 0.01f;
-			Car.transform.position = new Vector3 (Car.transform.position.x, Car.transform.position.y, Car.transform.position.z + i);
+			frames++;
+			step = step + 0.01f;
+			Car.transform.position = new Vector3 (Car.transform.position.x, Car.transform.position.y, Car.transform.position.z + step);
 
 			// carno only changes once the slide ends, so the lock image and price stay on the old
 			// car until then.
-			if (j == 46) {
+			if (frames == 46) {
 				next = false;
-				j = 0;
-				i = 0;
+				frames = 0;
+				step = 0;
 				carno++;
 			}
 		}
 		// This mirrors the forward slide: each step is negative, so the row moves back 10.81
 		// units.
 		if (pre == true) {
-			j++;
-			i = i - 0.01f;
-			Car.transform.position = new Vector3 (Car.transform.position.x, Car.transform.position.y, Car.transform.position.z + i);
-			if (j == 46) {
+			frames++;
+			step = step - 0.01f;
+			Car.transform.position = new Vector3 (Car.transform.position.x, Car.transform.position.y, Car.transform.position.z + step);
+			if (frames == 46) {
 				pre = false;
-				j = 0;
-				i = 0;
+				frames = 0;
+				step = 0;
 				carno--;
 			}
 
@@ -89,7 +89,7 @@ public class CarSelection : MonoBehaviour
 	public void Next ()
 	{
 		// This stops at car 9, because the slide that then starts is what moves carno to 10. A
-		// slide back has to end first, as both slides share i and j.
+		// slide back has to end first, as both slides share step and frames.
 		if (carno >= 1 && carno <10 && pre == false) {
 			next = true;
 		}
