@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Pages between five menu panels and starts a chosen level. The page number i stays within 1 to 5,
+/// Pages between five menu panels and starts a chosen level. The page number stays within 1 to 5,
 /// and each value shows exactly one panel.
 /// </summary>
 public class LevelSelectMenu : MonoBehaviour {
@@ -19,46 +19,46 @@ public class LevelSelectMenu : MonoBehaviour {
 	/// Current page, from 1 to 5. Start sets it to 1, so the screen always opens on the first
 	/// panel.
 	/// </summary>
-	int i;
+	int page;
 
 	// Use this for initialization
 	void Start () {
-		i = 1;
+		page = 1;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		// Runs every frame and forces the panel states to match i, so a button only needs to
-		// change i. A value outside 1 to 5 would leave the panels as they were.
-		if (i == 1) {
+		// Runs every frame and forces the panel states to match the page, so a button only needs
+		// to change it. A value outside 1 to 5 would leave the panels as they were.
+		if (page == 1) {
 			Panel1.SetActive (true);
 			Panel2.SetActive (false);
 			Panel3.SetActive (false);
 			Panel4.SetActive (false);
 			Panel5.SetActive (false);
 		}
-		if (i == 2) {
+		if (page == 2) {
 			Panel1.SetActive (false);
 			Panel2.SetActive (true);
 			Panel3.SetActive (false);
 			Panel4.SetActive (false);
 			Panel5.SetActive (false);
 		}
-		if (i == 3) {
+		if (page == 3) {
 			Panel1.SetActive (false);
 			Panel2.SetActive (false);
 			Panel3.SetActive (true);
 			Panel4.SetActive (false);
 			Panel5.SetActive (false);
 		}
-		if (i == 4) {
+		if (page == 4) {
 			Panel1.SetActive (false);
 			Panel2.SetActive (false);
 			Panel3.SetActive (false);
 			Panel4.SetActive (true);
 			Panel5.SetActive (false);
 		}
-		if (i == 5) {
+		if (page == 5) {
 			Panel1.SetActive (false);
 			Panel2.SetActive (false);
 			Panel3.SetActive (false);
@@ -74,25 +74,25 @@ public class LevelSelectMenu : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Steps back one page and stops at 1. Pressing it on the first page leaves i unchanged.
+	/// Steps back one page and stops at 1. On the first page it leaves the page unchanged.
 	/// </summary>
 	public void btnLeft(){
-		if (i > 1 && i <= 5) {
-			i--;
+		if (page > 1 && page <= 5) {
+			page--;
 		}
 
-		Debug.Log (i.ToString ());
+		Debug.Log (page.ToString ());
 
 	}
 	/// <summary>
-	/// Steps forward one page and stops at 5. Pressing it on the last page leaves i unchanged.
+	/// Steps forward one page and stops at 5. On the last page it leaves the page unchanged.
 	/// </summary>
 	public void btnRight(){
-		if (i > 0 && i < 5) {
-			i++;
+		if (page > 0 && page < 5) {
+			page++;
 		}
 
-		Debug.Log (i.ToString ());
+		Debug.Log (page.ToString ());
 	}
 
 	/// <summary>
