@@ -87,13 +87,13 @@ public class Drift : MonoBehaviour
 	
 
 		if (drift == "True" && DetectCollision == false) {
-			Vector3 Side = Car.transform.forward;
-			Side.y = 0;
+			Vector3 Heading = Car.transform.forward;
+			Heading.y = 0;
 
-			Vector3 Side2 = Car.GetComponent <Rigidbody> ().velocity;
-			Side2.y = 0;
+			Vector3 Velocity = Car.GetComponent <Rigidbody> ().velocity;
+			Velocity.y = 0;
 
-			float angle = Vector3.Angle (Side, Side2);
+			float angle = Vector3.Angle (Heading, Velocity);
 			// Points are only given when the flat heading and the flat velocity differ by more
 			// than 15 degrees and less than 165, so driving straight backwards is no drift.
 			if (angle > 15 && angle < 165) {
